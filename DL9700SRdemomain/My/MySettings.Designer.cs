@@ -21,18 +21,11 @@ namespace DL9700SRdemomain.My {
     public static MySettings Default {
       get {
         if ((addedHandler == false)) {
-          object objectValue;
-          objectValue = addedHandlerLockObject;
-          Microsoft.VisualBasic.CompilerServices.ObjectFlowControl.CheckForSyncLockOnValueType(objectValue);
-          global::System.Threading.Monitor.Enter(objectValue);
-          try {
+          lock (addedHandlerLockObject) {
             if ((addedHandler == false)) {
               global::DL9700SRdemomain.My.MyProject.Application.Shutdown += new global::Microsoft.VisualBasic.ApplicationServices.ShutdownEventHandler(MySettings.AutoSaveSettings);
               addedHandler = true;
             }
-          }
-          finally {
-            global::System.Threading.Monitor.Exit(objectValue);
           }
         }
         return defaultInstance;
