@@ -30,9 +30,8 @@ namespace usb930Demo
         {
             // Values are stored hex-encoded, so GetFromini must decode with the same code page
             // (Encoding.Default) to round-trip.
-            string tt = Tobyte(Value);
             string filepath = System.Windows.Forms.Application.StartupPath + "\\config.ini";
-            WritePrivateProfileString(Section, Key, tt, filepath);
+            WritePrivateProfileString(Section, Key, Tobyte(Value), filepath);
 
         }
         //tobyte 转码
@@ -64,7 +63,7 @@ namespace usb930Demo
             StringBuilder s = new StringBuilder(8000);
             // A missing key yields "", which decodes to "". Values longer than the 8000-char
             // buffer are cut off, and a cut odd length decodes to "".
-            int i = GetPrivateProfileString(Section, Key, "", s, 8000, filepath);
+            GetPrivateProfileString(Section, Key, "", s, 8000, filepath);
             string str = s.ToString();
             str = Tostring(str);
             return str;
@@ -82,7 +81,7 @@ namespace usb930Demo
                 byte[] b = new byte[str.Length / 2];
                 for (int i = 0; i < str.Length; i += 2)
                 {
-                    b[i / 2] = byte.Parse(Convert.ToInt32(str.Substring(i, 2), 16).ToString());
+                    b[i / 2] = Convert.ToByte(str.Substring(i, 2), 16);
                 }
 
                 a = System.Text.Encoding.Default.GetString(b);
